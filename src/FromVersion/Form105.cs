@@ -1,0 +1,67 @@
+using System;
+using System.Linq;
+using demo2.Properties;
+using LishiwangLib;
+
+namespace demo2.FromVersion
+{
+    internal class Form105 : MainForm
+    {
+        public override int ListViewColumnWidth => 140;
+        public override int ListViewColumnWidth2 => 120;
+        public override string GetFromName()
+        {
+            return "好运来吉林快三计划软件";
+        }
+
+        public System.Collections.Generic.List<System.Windows.Forms.Label> allLable = new System.Collections.Generic.List<System.Windows.Forms.Label>();
+        /// <summary>
+        /// Earlier balls are disposed before drawing. Balls are 40 px wide on a 70 px step, level
+        /// with NumPoint.Y. Three numbers sit at offsets 0, 70 and 140.
+        /// </summary>
+        public override void SetLotteryNum(string[] point)
+        {
+            allLable.ForEach(i => i.Dispose());
+            var x= 0;
+            foreach (var a in point)
+            {
+                var b = new System.Windows.Forms.Label
+                {
+                    Size = new System.Drawing.Size(40, 40),
+                    Location = new System.Drawing.Point(NumPoint.X + x, NumPoint.Y),
+                    BackgroundImage = Resources.RedPoint,
+                    BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch,
+                    BackColor = System.Drawing.Color.Transparent,
+                    Text = a,
+                    TextAlign = System.Drawing.ContentAlignment.MiddleCenter,
+                    Font = new System.Drawing.Font("微软雅黑", 17f),
+                    ForeColor = System.Drawing.Color.White
+                };
+                x += 70;
+                this.Controls.Add(b); allLable.Add(b);
+            }
+        }
+
+        protected override void HuangMaApiOnEventSoftAdLoadComPlention(DataClass<Softad[]> dataClass)
+        {
+            var a = dataClass.data;
+            // Runs on the UI thread. With only one ad, a[1] throws after web1 has navigated, and
+            // the catch leaves web2 unchanged.
+            this.BeginInvoke(new Action(() =>
+            {
+                if (a.Any())
+                {
+                    try
+                    {
+                        web1.Navigate(string.IsNullOrEmpty(a[0]?.imgpath) ? "" : a[0]?.imgpath + "105.html");
+                        web2.Navigate(a[1]?.imgpath ?? "");
+                    }
+                    catch (Exception)
+                    {
+                        //ignore
+                    }
+                }
+            }));
+        }
+    }
+}
