@@ -9,7 +9,7 @@ using System.Diagnostics;
 using demo2.Control_From;
 using PopupTool;
 using Tools;
-using Login;
+using static demo2.Login;
 using System.Media;
 using demo2.Properties;
 
@@ -237,10 +237,12 @@ namespace demo2
 
         /// <summary>
         /// Same setup as LoadPlanUserControl, but it does not call LoadNewPlay, so no data is
-        /// requested.
+        /// requested. The new plan control has nothing checked, so neither have the plan lists.
         /// </summary>
         protected void RefPlanUserControl(string s, PlannerAndPlan plans)
         {
+            AllPlanRef.Clear();
+            HuangMaApi.lotteryPlay.PlanName.Clear();
             lbJiHuaYuan.Text = s;
             panel1.Controls.Clear();
             userControlMainFromPlan =

@@ -192,11 +192,11 @@ namespace demo2
         {
             Login.HuangMaApi.EventPlannerLoadComPletion -= HuangMaApiOnEventPlannerLoadComPletion;
             Login.HuangMaApi.EventHistoryPlanLoadCompletion -= HuangMaApiOnEventHistoryPlanLoadCompletion;
-            Login.HuangMaApi.EventNewLotteryLoadComPletion -= HuangMaApiOnEventNewLotteryLoadComPletion;
-            Login.HuangMaApi.EventPlanResultLoadComPletion -= HuangMaApiOnEventPlanResultLoadComPletion;
-            Login.HuangMaApi.EventAllPlanResultLoadComPletion -= HuangMaApiOnEventAllPlanResultLoadComPletion;
+            Login.HuangMaApi.lotteryPlay.EventNewLotteryLoadComPletion -= HuangMaApiOnEventNewLotteryLoadComPletion;
+            Login.HuangMaApi.lotteryPlay.EventPlanResultLoadComPletion -= HuangMaApiOnEventPlanResultLoadComPletion;
+            Login.HuangMaApi.lotteryPlay.EventAllPlanResultLoadComPletion -= HuangMaApiOnEventAllPlanResultLoadComPletion;
             Login.HuangMaApi.EventSoftAdLoadComPlention -= HuangMaApiOnEventSoftAdLoadComPlention;
-            Login.HuangMaApi.EventPlanResultUserExpired -= HuangMaApiOnEventPlanResultUserExpired;
+            Login.HuangMaApi.lotteryPlay.EventPlanResultUserExpired -= HuangMaApiOnEventPlanResultUserExpired;
             Login.HuangMaApi.RemoveUserDueHandle(userDueHandle);
 
             Login.HuangMaApi.ExitLogin();

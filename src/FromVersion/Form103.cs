@@ -104,6 +104,7 @@ namespace demo2.FromVersion
             // The lottery-id request is sent only after this list is stored, because its
             // completion handler looks entries up in the list.
             lotteryAndPlannerDatas = obj.ToList();
+            Login.HuangMaApi.EventPlannerLoadComPletion201 -= HuangMaApi_EventPlannerLoadComPletion201;
             Login.HuangMaApi.EventLotteryIdLoadComPletion += HuangMaApi_EventLotteryIdLoadComPletion;
             Login.HuangMaApi.GetLotteryId();
         }
@@ -115,11 +116,11 @@ namespace demo2.FromVersion
 
         private void HuangMaApi_EventLotteryIdLoadComPletion(List<LotteryId> obj)
         {
+            Login.HuangMaApi.EventLotteryIdLoadComPletion -= HuangMaApi_EventLotteryIdLoadComPletion;
             var a = new UserControl_DrowDown_Lottery(obj);
             a.eventLotteryChange += DorwDown_eventLotteryChange;
-            // The first forecast shown is for the first lottery in the returned list, not for the
-            // configured id. An empty list makes First() throw.
-            var b = lotteryAndPlannerDatas.Find(i => i.lotteryId == obj.First().Lottery_id);
+            // The first forecast shown is for the configured lottery, the one the label shows.
+            var b = lotteryAndPlannerDatas.Find(i => i.lotteryId == Tools.UserConfig.LotteryId);
             HuangMaApiOnEventPlannerLoadComPletion(b.lotteryData);
         }
 

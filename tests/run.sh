@@ -1,0 +1,14 @@
+#!/usr/bin/env bash
+# Builds the exe, the stand-ins and the tests, then runs the tests under mono on an Xvfb display.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+dotnet build tests/demo2.Tests.csproj -nologo -v q
+packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
+export XDG_CONFIG_HOME=$(mktemp -d)
+results=$(mktemp)
+status=0
+xvfb-run -a -s "-screen 0 1400x900x24" mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+  tests/bin/Debug/net48/demo2.Tests.dll -noshadow -noappdomain -parallel none -xml "$results" || status=$?
+python3 -c "import sys, xml.etree.ElementTree as t; a = t.parse(sys.argv[1]).find('assembly')
+print(a.get('passed'), 'passed,', int(a.get('failed')) + int(a.get('errors')), 'failed')" "$results" || status=1
+exit $status
