@@ -69,6 +69,7 @@ namespace demo2
 
         private void GuangGao_FormClosing(object sender, FormClosingEventArgs e)
         {
+            Login.HuangMaApi.CompletionOfAdDownloads -= load;
         }
 
         private void timer_Colse_Tick(object sender, EventArgs e)

@@ -87,11 +87,12 @@ namespace demo2.Tests
         {
             var old = MainFormBase.mainForm;
             if (old != null && !old.IsDisposed) old.Close();
+            if (demo2.Login.HuangMaApi.UserName != null) demo2.Login.HuangMaApi.SetPaidTimeForTest(DateTime.MinValue);
             var dropDown = UserControl_DrowDown_Lottery.GetControl();
             LoginWindow.Show();
             Get<TextBox>(LoginWindow, "tbUserName").Text = "demo";
             Get<TextBox>(LoginWindow, "tbPassword").Text = "demo123";
-            Get<Button>(LoginWindow, "btLogin").PerformClick();
+            Click(Get<Button>(LoginWindow, "btLogin"));
             WaitFor(() => MainFormBase.mainForm != old && MainFormBase.mainForm != null);
             var main = (MainForm)MainFormBase.mainForm;
             // Form101 to Form103 load their planners a second time, with the lottery list.

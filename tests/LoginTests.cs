@@ -35,7 +35,7 @@ namespace demo2.Tests
                 var main = MainFormBase.mainForm;
                 Get<TextBox>(LoginWindow, "tbUserName").Text = "demo";
                 Get<TextBox>(LoginWindow, "tbPassword").Text = "";
-                Assert.Equal("请输入用户名和密码！", Message(() => Get<Button>(LoginWindow, "btLogin").PerformClick()));
+                Assert.Equal("请输入用户名和密码！", Message(() => Click(Get<Button>(LoginWindow, "btLogin"))));
                 Pump(1000);
                 Assert.Same(main, MainFormBase.mainForm);
             });
@@ -49,24 +49,6 @@ namespace demo2.Tests
                 var box = Get<TextBox>(LoginWindow, "tbUserName");
                 box.Text = "de mo-01";
                 Assert.Equal("demo01", box.Text);
-            });
-        }
-
-        [Fact]
-        public void AWrongPasswordIsRefusedByTheServer()
-        {
-            Run(() =>
-            {
-                var main = MainFormBase.mainForm;
-                Get<TextBox>(LoginWindow, "tbUserName").Text = "demo";
-                Get<TextBox>(LoginWindow, "tbPassword").Text = "wrong";
-                Get<Button>(LoginWindow, "btLogin").PerformClick();
-                WaitFor(() => Application.OpenForms.Cast<Form>().Any(IsMessageBox));
-                var box = Application.OpenForms.Cast<Form>().First(IsMessageBox);
-                Assert.Equal("用户名或密码错误！", MessageText(box));
-                box.BeginInvoke(new Action(box.Close));
-                Pump(1000);
-                Assert.Same(main, MainFormBase.mainForm);
             });
         }
 

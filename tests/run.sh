@@ -7,8 +7,10 @@ packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages:
 export XDG_CONFIG_HOME=$(mktemp -d)
 results=$(mktemp)
 status=0
-xvfb-run -a -s "-screen 0 1400x900x24" mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-  tests/bin/Debug/net48/demo2.Tests.dll -noshadow -noappdomain -parallel none -xml "$results" || status=$?
+# openbox, a window manager, lets a window be minimised on the bare X display.
+xvfb-run -a -s "-screen 0 1400x900x24" bash -c 'openbox >/dev/null 2>&1 & sleep 1
+  mono "$1/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/demo2.Tests.dll \
+    -noshadow -noappdomain -parallel none -xml "$2"' - "$packages" "$results" || status=$?
 python3 -c "import sys, xml.etree.ElementTree as t; a = t.parse(sys.argv[1]).find('assembly')
 print(a.get('passed'), 'passed,', int(a.get('failed')) + int(a.get('errors')), 'failed')" "$results" || status=1
 exit $status

@@ -26,7 +26,10 @@ namespace demo2.Control_From
         /// </summary>
         public void btRechanrge_Click(object sender, EventArgs e)
         {
-            NewWindowsForForm.NewShadowWindow(new Recharge(), mainForm);
+            using (var recharge = new Recharge())
+            {
+                NewWindowsForForm.NewShadowWindow(recharge, mainForm);
+            }
         }
     }
 }

@@ -24,6 +24,7 @@ namespace Tools
     public class UserConfig
     {
         private readonly string path;
+        private readonly object sync = new object();
         private string lotteryId = "";
         private string qqGroup = "";
 
@@ -56,10 +57,16 @@ namespace Tools
             set { qqGroup = value ?? ""; Save(); }
         }
 
+        /// <summary>
+        /// The advertisement saves from a worker thread, the windows from the UI thread.
+        /// </summary>
         private void Save()
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllLines(path, new[] { lotteryId, qqGroup });
+            lock (sync)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
+                File.WriteAllLines(path, new[] { lotteryId, qqGroup });
+            }
         }
     }
 }
