@@ -138,6 +138,8 @@ namespace demo2.Tests
                 var main = SignIn();
                 var label = Get<Label>(main, "lbLottey");
                 var issue = Get<ListView>(main, "listView1").Items[0].Text;
+                Click(PlanLabel(main, 0));
+                WaitFor(() => PlanText(main) != "");
                 Handle(main, "LbLottey_Click", label);
                 var dropDown = UserControl_DrowDown_Lottery.GetControl();
                 Assert.True(dropDown.Visible);
@@ -148,6 +150,8 @@ namespace demo2.Tests
                 Assert.Equal(planners[pick], Get<Label>(main, "lbJiHuaYuan").Text);
                 Assert.Contains("冠亚和值", Plan(main).checkPlanList.Controls.OfType<Label>().Select(l => l.Text));
                 WaitFor(() => Get<ListView>(main, "listView1").Items[0].Text != issue);
+                Pump(1500);
+                Assert.Equal("", PlanText(main));
                 Assert.Equal(pick == "德国pk10" ? "107" : "108", demo2.Tools.UserConfig.LotteryId);
                 var again = SignIn();
                 Assert.Equal(pick, Get<Label>(again, "lbLottey").Text);

@@ -178,7 +178,7 @@ namespace LishiwangLib
             }));
         }
 
-        /// <summary>The current lottery's recent draws, newest first.</summary>
+        /// <summary>The current lottery's recent draws, newest first, whatever refresh says.</summary>
         public void HistoryPlay(bool refresh)
         {
             var lottery = Lottery(lotteryId);
