@@ -180,6 +180,16 @@ namespace demo2
 
 
         /// <summary>
+        /// Puts the text that a filter left back into the box, with the caret at its end.
+        /// </summary>
+        public static void KeepInBox(System.Windows.Forms.TextBox box, string text)
+        {
+            if (text == box.Text) return;
+            box.Text = text;
+            box.SelectionStart = text.Length;
+        }
+
+        /// <summary>
         /// When the full check fails, keeps the characters from the first 18 that pass the
         /// single-character check.
         /// </summary>

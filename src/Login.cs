@@ -33,11 +33,7 @@ namespace demo2
         private void tbUserName_TextChanged(object sender, EventArgs e)
         {
             InputValidation.IsUserName(tbUserName.Text, out var userName);
-            if (userName != tbUserName.Text)
-            {
-                tbUserName.Text = userName;
-                tbUserName.SelectionStart = userName.Length;
-            }
+            InputValidation.KeepInBox(tbUserName, userName);
         }
 
         private void btLogin_Click(object sender, EventArgs e)

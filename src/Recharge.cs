@@ -34,12 +34,7 @@ namespace demo2
         /// </summary>
         private void TbCode_TextChanged(object sender, EventArgs e)
         {
-            var code = string.Concat(tbCode.Text.Where(c => InputValidation.IsNumbersAndLetters(c.ToString())));
-            if (code != tbCode.Text)
-            {
-                tbCode.Text = code;
-                tbCode.SelectionStart = code.Length;
-            }
+            InputValidation.KeepInBox(tbCode, string.Concat(tbCode.Text.Where(c => InputValidation.IsNumbersAndLetters(c.ToString()))));
         }
 
         private void BtOk_Click(object sender, EventArgs e)

@@ -46,11 +46,7 @@ namespace demo2
         private void TbQQGroup_TextChanged(object sender, EventArgs e)
         {
             InputValidation.IsNumberOrComma(tbQQGroup.Text, out var groups);
-            if (groups != tbQQGroup.Text)
-            {
-                tbQQGroup.Text = groups;
-                tbQQGroup.SelectionStart = groups.Length;
-            }
+            InputValidation.KeepInBox(tbQQGroup, groups);
         }
 
         /// <summary>
