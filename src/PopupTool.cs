@@ -13,7 +13,11 @@ namespace PopupTool
             Padding = Padding.Empty;
             AutoSize = false;
             Size = content.Size;
-            Items.Add(new ToolStripControlHost(content) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = content.Size });
+            var host = new ToolStripControlHost(content) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = content.Size };
+            // Mono's host disposes the control it holds from its finalizer too, which fails once
+            // the display is gone as the program ends; the control is shown again by later drop-downs.
+            System.GC.SuppressFinalize(host);
+            Items.Add(host);
         }
     }
 }
