@@ -5,6 +5,8 @@ cd "$(dirname "$0")/.."
 dotnet build tests/demo2.Tests.csproj -nologo -v q
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 export XDG_CONFIG_HOME=$(mktemp -d)
+# A default font that measures like the designer's, so Mono scales no window.
+export FONTCONFIG_FILE=$PWD/fonts.conf
 results=$(mktemp)
 status=0
 # openbox, a window manager, lets a window be minimised on the bare X display.
