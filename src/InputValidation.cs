@@ -15,15 +15,14 @@ namespace demo2
         /// <returns></returns>
         public static bool IsTrueUserNamer(string userName)
         {
-            // Only the end of the pattern is anchored, so matching the last 4 to 18 characters is
-            // enough.
-            return Regex.IsMatch(userName, @"[0-9a-zA-z_]{4,18}$");
+            // The whole name: 4 to 18 letters, digits or underscores.
+            return Regex.IsMatch(userName, @"^[0-9a-zA-Z_]{4,18}$");
         }
 
         public static bool IsTrueUserNamerKey(string userName)
         {
             // Matches a single character. IsUserName uses it to test one character at a time.
-            return Regex.IsMatch(userName, @"^[0-9a-zA-z_]$");
+            return Regex.IsMatch(userName, @"^[0-9a-zA-Z_]$");
         }
 
 
@@ -90,9 +89,8 @@ namespace demo2
         /// <returns></returns>
         public static bool IsNumberOrComma(string str)
         {
-            // Matches a single character only. Any longer input fails, so the out overload falls
-            // back to filtering.
-            return Regex.IsMatch(str, "^[0-9,]$");
+            // One or more digits and commas; the out overload also tests one character at a time.
+            return Regex.IsMatch(str, "^[0-9,]+$");
         }
         /// <summary>
         /// 验证字符串是否为整数数字或者逗号  返回符合要求的

@@ -126,7 +126,7 @@ namespace demo2
                     {
                         web1.Navigate(softads[0]?.imgpath ?? "");
 
-                        web2.Navigate(softads[1]?.imgpath ?? "");
+                        web2.Navigate(softads.ElementAtOrDefault(1)?.imgpath ?? "");
 
                     }
                     catch (Exception e)
@@ -377,6 +377,7 @@ namespace demo2
             e.Graphics.DrawLine(p, 0, 0, label.Width - 2, 0);
             e.Graphics.DrawLine(p, label.Width - 2, label.Height - 2, 0, label.Height - 2);
             e.Graphics.DrawLine(p, label.Width - 2, label.Height - 2, label.Width - 2, 0);
+            p.Dispose();
         }
 
         private void button1_Paint(object sender, PaintEventArgs e)
@@ -387,12 +388,14 @@ namespace demo2
             e.Graphics.DrawLine(p, 0, 0, btn.Width - 2, 0);
             e.Graphics.DrawLine(p, btn.Width - 2, btn.Height - 2, 0, btn.Height - 2);
             e.Graphics.DrawLine(p, btn.Width - 2, btn.Height - 2, btn.Width - 2, 0);
+            p.Dispose();
         }
 
         private void btPlanner_Click(object sender, EventArgs e)
         {
-            // Toggles the panel between the planner list and the plan control. Both controls must
-            // already have been created.
+            // Toggles the panel between the planner list and the plan control. Before the planners
+            // have loaded there is nothing to toggle.
+            if (userControlMainFromPlanner == null) return;
             if (panel1.Controls.Find(userControlMainFromPlanner.Name, false).Any())
             {
                 panel1.Controls.Clear();
@@ -456,10 +459,11 @@ namespace demo2
 
         /// <summary>
         /// These must mirror the subscriptions made in LoadPlanUserControl and the planner load.
-        /// Both controls must already exist, or this throws.
+        /// A window closed before its plan control has loaded has nothing to detach.
         /// </summary>
         protected override void ClosingRemoveEvent()
         {
+            if (userControlMainFromPlan == null) return;
             userControlMainFromPlanner.EventPlannerClick
          -= UserControlMainFromPlannerOnEventPlannerClick;
             userControlMainFromPlan.EventBtNoChange -= UserControlMainFromPlanOnEventBtNoChange;

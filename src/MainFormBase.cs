@@ -185,11 +185,12 @@ namespace demo2
         #region 主页的类的窗口事件
 
         /// <summary>
-        /// Detaches from the shared Login.HuangMaApi instance so it stops calling this form once it
-        /// is closed.
+        /// Detaches from the shared planData and Login.HuangMaApi instances so they stop calling this
+        /// form once it is closed.
         /// </summary>
         private void MainFromBase_FormClosing(object sender, FormClosingEventArgs e)
         {
+            planData.PlanDataChange -= PlanData_PlanDataChange;
             Login.HuangMaApi.EventPlannerLoadComPletion -= HuangMaApiOnEventPlannerLoadComPletion;
             Login.HuangMaApi.EventHistoryPlanLoadCompletion -= HuangMaApiOnEventHistoryPlanLoadCompletion;
             Login.HuangMaApi.lotteryPlay.EventNewLotteryLoadComPletion -= HuangMaApiOnEventNewLotteryLoadComPletion;
@@ -197,6 +198,7 @@ namespace demo2
             Login.HuangMaApi.lotteryPlay.EventAllPlanResultLoadComPletion -= HuangMaApiOnEventAllPlanResultLoadComPletion;
             Login.HuangMaApi.EventSoftAdLoadComPlention -= HuangMaApiOnEventSoftAdLoadComPlention;
             Login.HuangMaApi.lotteryPlay.EventPlanResultUserExpired -= HuangMaApiOnEventPlanResultUserExpired;
+            Login.HuangMaApi.EventCustomerServiceQQLoadComPlention -= HuangMaApi_EventCustomerServiceQQLoadComPlention;
             Login.HuangMaApi.RemoveUserDueHandle(userDueHandle);
 
             Login.HuangMaApi.ExitLogin();

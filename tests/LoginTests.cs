@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using demo2.Control_From;
@@ -49,8 +50,13 @@ namespace demo2.Tests
                 var box = Get<TextBox>(LoginWindow, "tbUserName");
                 box.Text = "de mo-01";
                 Assert.Equal("demo01", box.Text);
+                box.Text = "ab-cdef";
+                Assert.Equal("abcdef", box.Text);
             });
         }
+
+        private static IEnumerable<object> Subscribers(object source, params string[] events) =>
+            events.SelectMany(e => Get<Delegate>(source, e)?.GetInvocationList() ?? new Delegate[0]).Select(d => d.Target);
 
         /// <summary>
         /// Paid time given by a test's own call runs out: Login shows again, and a second sign-in
@@ -64,6 +70,11 @@ namespace demo2.Tests
                 var first = SignIn();
                 GivePaidTime(1.5);
                 WaitFor(() => LoginWindow.Visible && first.IsDisposed);
+                var api = demo2.Login.HuangMaApi;
+                Assert.DoesNotContain(first, Subscribers(MainFormBase.planData, "PlanDataChange")
+                    .Concat(Subscribers(api, "EventCustomerServiceQQLoadComPlention"))
+                    .Concat(Subscribers(api.lotteryPlay, "EventNewLotteryLoadComPletion", "EventPlanResultLoadComPletion",
+                        "EventAllPlanResultLoadComPletion", "EventPlanResultUserExpired")));
                 var second = SignIn();
                 Assert.NotSame(first, second);
                 WaitFor(() => UserControl_DrowDown_Lottery.GetControl() != null);

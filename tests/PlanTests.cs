@@ -81,6 +81,12 @@ namespace demo2.Tests
                 Assert.Equal(buttons[1].Text, Get<Label>(main, "lbJiHuaYuan").Text);
                 Assert.Same(Plan(main), panel.Controls.Cast<Control>().Single());
                 WaitFor(() => PlanText(main).Contains(buttons[1].Text + "："));
+                // A window whose planners have not loaded yet.
+                using (var loading = new Form103())
+                {
+                    Handle(loading, "btPlanner_Click");
+                    Handle(loading, "MainFromBase_FormClosing", null, new FormClosingEventArgs(CloseReason.UserClosing, false));
+                }
             });
         }
 
@@ -156,6 +162,18 @@ namespace demo2.Tests
                 var again = SignIn();
                 Assert.Equal(pick, Get<Label>(again, "lbLottey").Text);
                 Assert.Equal(planners[pick], Get<Label>(again, "lbJiHuaYuan").Text);
+                // A saved lottery that the server no longer offers gives way to its first one.
+                var soft = Server.Data.Softs.Single(s => s.Id == "103");
+                var offered = soft.Lotteries;
+                soft.Lotteries = offered.Replace("," + demo2.Tools.UserConfig.LotteryId, "");
+                try
+                {
+                    var first = SignIn();
+                    Assert.Equal("幸运飞艇", Get<Label>(first, "lbLottey").Text);
+                    Assert.Equal("飞龙", Get<Label>(first, "lbJiHuaYuan").Text);
+                    Assert.Equal("103", demo2.Tools.UserConfig.LotteryId);
+                }
+                finally { soft.Lotteries = offered; }
             });
         }
 

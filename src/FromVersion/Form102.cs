@@ -117,10 +117,18 @@ namespace demo2.FromVersion
         private void HuangMaApi_EventLotteryIdLoadComPletion(List<LotteryId> obj)
         {
             Login.HuangMaApi.EventLotteryIdLoadComPletion -= HuangMaApi_EventLotteryIdLoadComPletion;
-            var a = new UserControl_DrowDown_Lottery(obj);
+            // Only lotteries that have planners are offered.
+            var lotteries = obj.FindAll(l => lotteryAndPlannerDatas.Exists(i => i.lotteryId == l.Lottery_id));
+            var a = new UserControl_DrowDown_Lottery(lotteries);
             a.eventLotteryChange += DorwDown_eventLotteryChange;
-            // The first forecast shown is for the configured lottery, the one the label shows.
+            // The first forecast shown is for the configured lottery, the one the label shows. When
+            // it has no planners, the first offered lottery is picked as the user would pick it.
             var b = lotteryAndPlannerDatas.Find(i => i.lotteryId == Tools.UserConfig.LotteryId);
+            if (b == null)
+            {
+                Invoke(new Action(() => DorwDown_eventLotteryChange(lotteries[0].Lottery_id, lotteries[0].Lottery_name)));
+                return;
+            }
             HuangMaApiOnEventPlannerLoadComPletion(b.lotteryData);
         }
 
@@ -205,10 +213,9 @@ namespace demo2.FromVersion
                 {
                     try
                     {
-                        // A missing first path navigates to "". With only one ad, a[1] throws
-                        // after web1 has navigated, and the catch leaves web2 unchanged.
+                        // A missing first path navigates to "", and so does a missing second ad.
                         web1.Navigate(string.IsNullOrEmpty(a[0]?.imgpath) ? "" : a[0]?.imgpath + "102.html");
-                        web2.Navigate(a[1]?.imgpath ?? "");
+                        web2.Navigate(a.ElementAtOrDefault(1)?.imgpath ?? "");
                     }
                     catch (Exception)
                     {

@@ -22,6 +22,7 @@ namespace demo2.FromVersion
         public override void SetLotteryNum(string[] point)
         {
             allLable.ForEach(i => i.Dispose());
+            allLable.Clear();
             var x= 0;
             foreach (var a in point)
             {
@@ -45,8 +46,7 @@ namespace demo2.FromVersion
         protected override void HuangMaApiOnEventSoftAdLoadComPlention(DataClass<Softad[]> dataClass)
         {
             var a = dataClass.data;
-            // Runs on the UI thread. With only one ad, a[1] throws after web1 has navigated, and
-            // the catch leaves web2 unchanged.
+            // Runs on the UI thread. A missing second ad navigates web2 to "".
             this.BeginInvoke(new Action(() =>
             {
                 if (a.Any())
@@ -54,7 +54,7 @@ namespace demo2.FromVersion
                     try
                     {
                         web1.Navigate(string.IsNullOrEmpty(a[0]?.imgpath) ? "" : a[0]?.imgpath + "105.html");
-                        web2.Navigate(a[1]?.imgpath ?? "");
+                        web2.Navigate(a.ElementAtOrDefault(1)?.imgpath ?? "");
                     }
                     catch (Exception)
                     {
