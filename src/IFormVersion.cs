@@ -13,6 +13,6 @@ namespace demo2
         /// <summary>
         /// 显示开奖号码
         /// </summary>
-        void SetLotteryNum(string[] point);
+        void SetLotteryNum(string[] numbers);
     }
 }

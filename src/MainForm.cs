@@ -147,8 +147,8 @@ namespace demo2
 
                 int i = 0;
                 // "3,7,10" gives three entries; the numbers are not validated.
-                string[] s = dataClass.data.number.Split(new char[] { ',' });
-                SetLotteryNum(s);
+                string[] numbers = dataClass.data.number.Split(new char[] { ',' });
+                SetLotteryNum(numbers);
 
 
                 MainFormBase.planNum = dataClass.data.number;
@@ -204,24 +204,24 @@ namespace demo2
 
         }
 
-        protected void UserControlMainFromPlannerOnEventPlannerClick(string s, PlannerAndPlan plans)
+        protected void UserControlMainFromPlannerOnEventPlannerClick(string planner, PlannerAndPlan plans)
         {
             // Clicking the planner already shown does nothing. Otherwise the view returns to the
             // plan control and results for every selected plan are fetched again under the new
             // planner.
-            if (s != lbJiHuaYuan.Text)
+            if (planner != lbJiHuaYuan.Text)
             {
-                lbJiHuaYuan.Text = s;
+                lbJiHuaYuan.Text = planner;
                 panel1.Controls.Clear();
                 panel1.Controls.Add(userControlMainFromPlan);
                 HuangMaApi.lotteryPlay.GetPlanResult(userControlMainFromPlan.BtNo, lbJiHuaYuan.Text, AllPlanRef, true);
             }
         }
 
-        protected void LoadPlanUserControl(string s, PlannerAndPlan plans)
+        protected void LoadPlanUserControl(string planner, PlannerAndPlan plans)
         {
 
-            lbJiHuaYuan.Text = s;
+            lbJiHuaYuan.Text = planner;
             panel1.Controls.Clear();
             userControlMainFromPlan =
                 new UserControl_MainFrom_Plan(plans.planname.ToList());
@@ -239,11 +239,11 @@ namespace demo2
         /// Same setup as LoadPlanUserControl, but it does not call LoadNewPlay, so no data is
         /// requested. The new plan control has nothing checked, so neither have the plan lists.
         /// </summary>
-        protected void RefPlanUserControl(string s, PlannerAndPlan plans)
+        protected void RefPlanUserControl(string planner, PlannerAndPlan plans)
         {
             AllPlanRef.Clear();
             HuangMaApi.lotteryPlay.PlanName.Clear();
-            lbJiHuaYuan.Text = s;
+            lbJiHuaYuan.Text = planner;
             panel1.Controls.Clear();
             userControlMainFromPlan =
                 new UserControl_MainFrom_Plan(plans.planname.ToList());
@@ -255,9 +255,9 @@ namespace demo2
 
         }
 
-        private void UserControlMainFromPlanOnEventBtNoChange(string s)
+        private void UserControlMainFromPlanOnEventBtNoChange(string btNo)
         {
-            HuangMaApi.lotteryPlay.GetPlanResult(s, lbJiHuaYuan.Text, AllPlanRef, true);
+            HuangMaApi.lotteryPlay.GetPlanResult(btNo, lbJiHuaYuan.Text, AllPlanRef, true);
         }
 
         private void CheckPlanListOnEventItemClear()
@@ -370,25 +370,25 @@ namespace demo2
         private void lbJiHua_Paint(object sender, PaintEventArgs e)
         {
             var label = (Label)sender;
-            var p = new Pen(Color.White, 1);
+            var pen = new Pen(Color.White, 1);
             // The right and bottom edges are drawn at size minus 2, which keeps the outline one
             // pixel inside the control.
-            e.Graphics.DrawLine(p, 0, 0, 0, label.Height - 2);
-            e.Graphics.DrawLine(p, 0, 0, label.Width - 2, 0);
-            e.Graphics.DrawLine(p, label.Width - 2, label.Height - 2, 0, label.Height - 2);
-            e.Graphics.DrawLine(p, label.Width - 2, label.Height - 2, label.Width - 2, 0);
-            p.Dispose();
+            e.Graphics.DrawLine(pen, 0, 0, 0, label.Height - 2);
+            e.Graphics.DrawLine(pen, 0, 0, label.Width - 2, 0);
+            e.Graphics.DrawLine(pen, label.Width - 2, label.Height - 2, 0, label.Height - 2);
+            e.Graphics.DrawLine(pen, label.Width - 2, label.Height - 2, label.Width - 2, 0);
+            pen.Dispose();
         }
 
         private void button1_Paint(object sender, PaintEventArgs e)
         {
             var btn = (Button)sender;
-            var p = new Pen(Color.White, 1);
-            e.Graphics.DrawLine(p, 0, 0, 0, btn.Height - 2);
-            e.Graphics.DrawLine(p, 0, 0, btn.Width - 2, 0);
-            e.Graphics.DrawLine(p, btn.Width - 2, btn.Height - 2, 0, btn.Height - 2);
-            e.Graphics.DrawLine(p, btn.Width - 2, btn.Height - 2, btn.Width - 2, 0);
-            p.Dispose();
+            var pen = new Pen(Color.White, 1);
+            e.Graphics.DrawLine(pen, 0, 0, 0, btn.Height - 2);
+            e.Graphics.DrawLine(pen, 0, 0, btn.Width - 2, 0);
+            e.Graphics.DrawLine(pen, btn.Width - 2, btn.Height - 2, 0, btn.Height - 2);
+            e.Graphics.DrawLine(pen, btn.Width - 2, btn.Height - 2, btn.Width - 2, 0);
+            pen.Dispose();
         }
 
         private void btPlanner_Click(object sender, EventArgs e)
@@ -439,11 +439,11 @@ namespace demo2
 
         private void lbName_Click(object sender, EventArgs e)
         {
-            var p = ((Label)sender).Location;
+            var location = ((Label)sender).Location;
             var popup = new Popup(usercontrol_user);
             // The popup opens 20 px right and 30 px below the label's top-left corner, in form
             // coordinates.
-            popup.Show(this, p.X + 20, p.Y + 30);
+            popup.Show(this, location.X + 20, location.Y + 30);
         }
 
         /// <summary>

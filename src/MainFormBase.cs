@@ -159,7 +159,7 @@ namespace demo2
         /// <summary>
         ///  预留的接口
         /// </summary>
-        public virtual void SetLotteryNum(string[] point) { }
+        public virtual void SetLotteryNum(string[] numbers) { }
 
         protected abstract void LoadNewPlay();
         #endregion

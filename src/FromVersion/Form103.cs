@@ -119,17 +119,17 @@ namespace demo2.FromVersion
             Login.HuangMaApi.EventLotteryIdLoadComPletion -= HuangMaApi_EventLotteryIdLoadComPletion;
             // Only lotteries that have planners are offered.
             var lotteries = obj.FindAll(l => lotteryAndPlannerDatas.Exists(i => i.lotteryId == l.Lottery_id));
-            var a = new UserControl_DrowDown_Lottery(lotteries);
-            a.eventLotteryChange += DorwDown_eventLotteryChange;
+            var dropDown = new UserControl_DrowDown_Lottery(lotteries);
+            dropDown.eventLotteryChange += DorwDown_eventLotteryChange;
             // The first forecast shown is for the configured lottery, the one the label shows. When
             // it has no planners, the first offered lottery is picked as the user would pick it.
-            var b = lotteryAndPlannerDatas.Find(i => i.lotteryId == Tools.UserConfig.LotteryId);
-            if (b == null)
+            var lottery = lotteryAndPlannerDatas.Find(i => i.lotteryId == Tools.UserConfig.LotteryId);
+            if (lottery == null)
             {
                 Invoke(new Action(() => DorwDown_eventLotteryChange(lotteries[0].Lottery_id, lotteries[0].Lottery_name)));
                 return;
             }
-            HuangMaApiOnEventPlannerLoadComPletion(b.lotteryData);
+            HuangMaApiOnEventPlannerLoadComPletion(lottery.lotteryData);
         }
 
         /// <summary>
@@ -141,16 +141,16 @@ namespace demo2.FromVersion
         {
             UserControl_DrowDown_Lottery.GetControl().Close();
             lbLottey.Text = name;
-            var b = lotteryAndPlannerDatas.Find(i => i.lotteryId == lotteryId);
+            var lottery = lotteryAndPlannerDatas.Find(i => i.lotteryId == lotteryId);
             Login.HuangMaApi.lotteryId = lotteryId;
             Login.HuangMaApi.lotteryPlay.lotteryId = lotteryId;
             Tools.UserConfig.LotteryId = lotteryId;
             if (userControlMainFromPlanner != null) userControlMainFromPlanner.EventPlannerClick -= UserControlMainFromPlannerOnEventPlannerClick;
-            userControlMainFromPlanner = new UserControl_MainFrom_Planner(b.lotteryData);
+            userControlMainFromPlanner = new UserControl_MainFrom_Planner(lottery.lotteryData);
             userControlMainFromPlanner.EventPlannerClick += UserControlMainFromPlannerOnEventPlannerClick;
             // Selects the first planner of the chosen lottery. An empty planer list makes First()
             // throw.
-            RefPlanUserControl(b.lotteryData.planer.First(), b.lotteryData);
+            RefPlanUserControl(lottery.lotteryData.planer.First(), lottery.lotteryData);
             planData.Dis();
             Login.HuangMaApi.lotteryPlay.Phasecount = userControlMainFromPlan.BtNo;
             Login.HuangMaApi.lotteryPlay.Planner = lbJiHuaYuan.Text;
@@ -178,44 +178,44 @@ namespace demo2.FromVersion
         /// Balls are 30 px wide on a 40 px step. Five numbers sit at offsets 0, 40, 80, 120 and
         /// 160, with the right edge at NumPoint.X+190. An empty array only clears.
         /// </summary>
-        public override void SetLotteryNum(string[] point)
+        public override void SetLotteryNum(string[] numbers)
         {
             allLable.ForEach(i => i.Dispose());
             allLable.Clear();
             var x = 0;
-            foreach (var a in point)
+            foreach (var number in numbers)
             {
-                var b = new Label
+                var ball = new Label
                 {
                     Size = new Size(30, 30),
                     Location = new Point(NumPoint.X + x, NumPoint.Y + 25),
                     BackgroundImage = Resources.RedPoint,
                     BackgroundImageLayout = ImageLayout.Stretch,
                     BackColor = Color.Transparent,
-                    Text = a,
+                    Text = number,
                     TextAlign = ContentAlignment.MiddleCenter,
                     Font = new Font("宋体", 15f),
                     ForeColor = Color.White
                 };
                 x += 40;
-                this.Controls.Add(b); allLable.Add(b);
+                this.Controls.Add(ball); allLable.Add(ball);
             }
         }
 
         protected override void HuangMaApiOnEventSoftAdLoadComPlention(DataClass<Softad[]> dataClass)
         {
-            var a = dataClass.data;
+            var softads = dataClass.data;
             // BeginInvoke runs the WebBrowser calls on the form's UI thread, whichever thread
             // raises the event.
             this.BeginInvoke(new Action(() =>
             {
-                if (a.Any())
+                if (softads.Any())
                 {
                     try
                     {
                         // A missing first path navigates to "", and so does a missing second ad.
-                        web1.Navigate(string.IsNullOrEmpty(a[0]?.imgpath) ? "" : a[0]?.imgpath + "103.html");
-                        web2.Navigate(a.ElementAtOrDefault(1)?.imgpath ?? "");
+                        web1.Navigate(string.IsNullOrEmpty(softads[0]?.imgpath) ? "" : softads[0]?.imgpath + "103.html");
+                        web2.Navigate(softads.ElementAtOrDefault(1)?.imgpath ?? "");
                     }
                     catch (Exception)
                     {

@@ -19,42 +19,42 @@ namespace demo2.FromVersion
         /// Earlier balls are disposed before drawing. Balls are 40 px wide on a 70 px step, level
         /// with NumPoint.Y. Three numbers sit at offsets 0, 70 and 140.
         /// </summary>
-        public override void SetLotteryNum(string[] point)
+        public override void SetLotteryNum(string[] numbers)
         {
             allLable.ForEach(i => i.Dispose());
             allLable.Clear();
             var x = 0;
-            foreach (var a in point)
+            foreach (var number in numbers)
             {
-                var b = new System.Windows.Forms.Label
+                var ball = new System.Windows.Forms.Label
                 {
                     Size = new System.Drawing.Size(40, 40),
                     Location = new System.Drawing.Point(NumPoint.X + x, NumPoint.Y),
                     BackgroundImage = Resources.RedPoint,
                     BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch,
                     BackColor = System.Drawing.Color.Transparent,
-                    Text = a,
+                    Text = number,
                     TextAlign = System.Drawing.ContentAlignment.MiddleCenter,
                     Font = new System.Drawing.Font("微软雅黑", 17f),
                     ForeColor = System.Drawing.Color.White
                 };
                 x += 70;
-                this.Controls.Add(b); allLable.Add(b);
+                this.Controls.Add(ball); allLable.Add(ball);
             }
         }
 
         protected override void HuangMaApiOnEventSoftAdLoadComPlention(DataClass<Softad[]> dataClass)
         {
-            var a = dataClass.data;
+            var softads = dataClass.data;
             // Runs on the UI thread. A missing second ad navigates web2 to "".
             this.BeginInvoke(new Action(() =>
             {
-                if (a.Any())
+                if (softads.Any())
                 {
                     try
                     {
-                        web1.Navigate(string.IsNullOrEmpty(a[0]?.imgpath) ? "" : a[0]?.imgpath + "104.html");
-                        web2.Navigate(a.ElementAtOrDefault(1)?.imgpath ?? "");
+                        web1.Navigate(string.IsNullOrEmpty(softads[0]?.imgpath) ? "" : softads[0]?.imgpath + "104.html");
+                        web2.Navigate(softads.ElementAtOrDefault(1)?.imgpath ?? "");
                     }
                     catch (Exception)
                     {
