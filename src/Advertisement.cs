@@ -56,8 +56,6 @@ namespace demo2
             }));
         }
 
-        private bool IsOk = false;
-
         private void timer_Close_Time_Tick(object sender, EventArgs e)
         {
             timer_Colse.Start();

@@ -145,7 +145,6 @@ namespace demo2
             {
                 lbStage.Text = "第" + dataClass.data.num + "期";
 
-                int i = 0;
                 // "3,7,10" gives three entries; the numbers are not validated.
                 string[] numbers = dataClass.data.number.Split(new char[] { ',' });
                 SetLotteryNum(numbers);
@@ -344,13 +343,12 @@ namespace demo2
                     ImageList  imgList =new ImageList();
                     imgList.ImageSize = new Size(1 , 30);
                     listView1.SmallImageList = imgList;
-                    var str = (string)null;
-                    var arr = item.number.Split(new char[] { ',' });
-                    foreach (var d in arr)
+                    string str = null;
+                    foreach (var number in item.number.Split(new char[] { ',' }))
                     {
                         // str starts null, and null + string gives the string. "3,10" becomes "03
                         // 10 ", with a trailing space.
-                        str += d.ToString().PadLeft(2, '0')+" ";
+                        str += number.PadLeft(2, '0')+" ";
                     }
                     listViewItem.SubItems.AddRange(new ListViewItem.ListViewSubItem[]
                     {
@@ -580,8 +578,7 @@ namespace demo2
 
         private void copy_Click(object sender, EventArgs e)
         {
-            var s = tbPlanData.SelectedText;
-            Clipboard.SetDataObject(s);
+            Clipboard.SetDataObject(tbPlanData.SelectedText);
         }
 
         protected override void PlanData_PlanDataChange(PlanData obj)
@@ -659,8 +656,7 @@ namespace demo2
         private void LbCopy_Click(object sender, EventArgs e)
         {
 
-            var s = tbPlanData.Text;
-            Clipboard.SetDataObject(s);
+            Clipboard.SetDataObject(tbPlanData.Text);
             var lable = (Label)sender;
             lable.Text = "复制完成！";
         }
