@@ -473,57 +473,57 @@ namespace demo2
         private void btClose_MouseEnter(object sender, EventArgs e)
         {
             var btn = (Button)sender;
-            btn.BackgroundImage = global::demo2.Properties.Resources.bt_close_write;
+            btn.BackgroundImage = Resources.bt_close_write;
         }
 
         private void btClose_MouseLeave(object sender, EventArgs e)
         {
             var btn = (Button)sender;
-            btn.BackgroundImage = global::demo2.Properties.Resources.btn_close_gray;
+            btn.BackgroundImage = Resources.btn_close_gray;
         }
 
         private void btMin_MouseEnter(object sender, EventArgs e)
         {
             var btn = (Button)sender;
-            btn.BackgroundImage = global::demo2.Properties.Resources.bt_min_write;
+            btn.BackgroundImage = Resources.bt_min_write;
         }
 
         private void btMin_MouseLeave(object sender, EventArgs e)
         {
             var btn = (Button)sender;
-            btn.BackgroundImage = global::demo2.Properties.Resources.bt_min_gray;
+            btn.BackgroundImage = Resources.bt_min_gray;
         }
 
         private void lbName_MouseEnter(object sender, EventArgs e)
         {
-            lbName.Image = global::demo2.Properties.Resources.down_square_writer;
+            lbName.Image = Resources.down_square_writer;
         }
 
         private void lbName_MouseLeave(object sender, EventArgs e)
         {
-            lbName.Image = global::demo2.Properties.Resources.down_square_Gray;
+            lbName.Image = Resources.down_square_Gray;
         }
 
         private void lbShare_MouseEnter(object sender, EventArgs e)
         {
-            lbShare.Image = global::demo2.Properties.Resources.Share_Break;
+            lbShare.Image = Resources.Share_Break;
         }
 
         private void lbShare_MouseLeave(object sender, EventArgs e)
         {
-            lbShare.Image = global::demo2.Properties.Resources.Share_Gray;
+            lbShare.Image = Resources.Share_Gray;
         }
 
         private void btRecharge_MouseEnter(object sender, EventArgs e)
         {
             var btn = (Button)sender;
-            btn.BackgroundImage = global::demo2.Properties.Resources.bt_write2;
+            btn.BackgroundImage = Resources.bt_write2;
         }
 
         private void btRecharge_MouseLeave(object sender, EventArgs e)
         {
             var btn = (Button)sender;
-            btn.BackgroundImage = global::demo2.Properties.Resources.bt_write;
+            btn.BackgroundImage = Resources.bt_write;
         }
 
         /// <summary>
@@ -532,7 +532,7 @@ namespace demo2
         private void btRecharge_MouseDown(object sender, MouseEventArgs e)
         {
             var btn = (Button)sender;
-            btn.BackgroundImage = global::demo2.Properties.Resources.bt_write;
+            btn.BackgroundImage = Resources.bt_write;
         }
 
         /// <summary>

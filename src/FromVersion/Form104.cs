@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using demo2.Properties;
 using LishiwangLib;
 
@@ -14,7 +17,7 @@ namespace demo2.FromVersion
             return "好运来江苏快三计划软件";
         }
 
-        public System.Collections.Generic.List<System.Windows.Forms.Label> allLable = new System.Collections.Generic.List<System.Windows.Forms.Label>();
+        public List<Label> allLable = new List<Label>();
         /// <summary>
         /// Earlier balls are disposed before drawing. Balls are 40 px wide on a 70 px step, level
         /// with NumPoint.Y. Three numbers sit at offsets 0, 70 and 140.
@@ -26,17 +29,17 @@ namespace demo2.FromVersion
             var x = 0;
             foreach (var number in numbers)
             {
-                var ball = new System.Windows.Forms.Label
+                var ball = new Label
                 {
-                    Size = new System.Drawing.Size(40, 40),
-                    Location = new System.Drawing.Point(NumPoint.X + x, NumPoint.Y),
+                    Size = new Size(40, 40),
+                    Location = new Point(NumPoint.X + x, NumPoint.Y),
                     BackgroundImage = Resources.RedPoint,
-                    BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch,
-                    BackColor = System.Drawing.Color.Transparent,
+                    BackgroundImageLayout = ImageLayout.Stretch,
+                    BackColor = Color.Transparent,
                     Text = number,
-                    TextAlign = System.Drawing.ContentAlignment.MiddleCenter,
-                    Font = new System.Drawing.Font("微软雅黑", 17f),
-                    ForeColor = System.Drawing.Color.White
+                    TextAlign = ContentAlignment.MiddleCenter,
+                    Font = new Font("微软雅黑", 17f),
+                    ForeColor = Color.White
                 };
                 x += 70;
                 this.Controls.Add(ball); allLable.Add(ball);
