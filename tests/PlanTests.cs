@@ -220,7 +220,7 @@ namespace demo2.Tests
             Assert.Equal("B\r\n2\r\n\r\n", data.ToStringToView());
             data.SetAllPlan(new List<PlanResult> { new PlanResult { planname = "C", plan = "4" } });
             Assert.Equal("C\r\n4\r\n\r\n", data.ToStringToView());
-            data.Dis();
+            data.Clear();
             Assert.Equal("", data.ToStringToView());
             Assert.Equal(6, changes);
         }

@@ -151,7 +151,7 @@ namespace demo2.FromVersion
             // Selects the first planner of the chosen lottery. An empty planer list makes First()
             // throw.
             RefPlanUserControl(lottery.lotteryData.planer.First(), lottery.lotteryData);
-            planData.Dis();
+            planData.Clear();
             Login.HuangMaApi.lotteryPlay.Phasecount = userControlMainFromPlan.BtNo;
             Login.HuangMaApi.lotteryPlay.Planner = lbJiHuaYuan.Text;
             Login.HuangMaApi.lotteryPlay.NewPlay(true);

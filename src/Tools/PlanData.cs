@@ -44,7 +44,7 @@ namespace Tools
             Change(() => plans.RemoveAll(p => p.planname == planname));
         }
 
-        public void Dis()
+        public void Clear()
         {
             Change(plans.Clear);
         }
