@@ -109,7 +109,7 @@ namespace demo2
             {
                 BeginInvoke(new Action(() => { LbQQ.Text = obj.data.title + obj.data.qq; }));
             }
-            catch (Exception e)
+            catch (Exception)
             {
 
             }
@@ -129,7 +129,7 @@ namespace demo2
                         web2.Navigate(softads.ElementAtOrDefault(1)?.imgpath ?? "");
 
                     }
-                    catch (Exception e)
+                    catch (Exception)
                     {
                     }
                 }
@@ -604,7 +604,7 @@ namespace demo2
                     tbPlanData.ScrollToCaret();
                 }));
             }
-            catch (Exception e)
+            catch (Exception)
             {
 
             }
