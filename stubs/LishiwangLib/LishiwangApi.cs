@@ -1,6 +1,7 @@
 // Stand-in for the maker's API client, which can't be had here: it serves the requests from
-// the stand-in server (Server.cs). Each request runs on a worker thread, as from a network
-// client, and an exception thrown while serving it goes to IMsgBox.Show(ex, api).
+// the stand-in server (Server.cs). Each request runs on a worker thread and is answered after a
+// round trip, as from a network client, and an exception thrown while serving it goes to
+// IMsgBox.Show(ex, api).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,6 +15,12 @@ namespace LishiwangLib
         private readonly string softId;
         private readonly List<Action> userDueHandles = new List<Action>();
         private int session;
+
+        /// <summary>
+        /// A network's round trip. The windows build their content from the replies; under Mono a
+        /// reply that comes while its window is still being shown can break that window.
+        /// </summary>
+        private const int RoundTripMilliseconds = 100;
 
         /// <summary>The current lottery; empty or unknown means the soft's first.</summary>
         public string lotteryId;
@@ -75,6 +82,7 @@ namespace LishiwangLib
         {
             try
             {
+                Thread.Sleep(RoundTripMilliseconds);
                 work();
             }
             catch (Exception ex) when (!(ex is ThreadAbortException))
