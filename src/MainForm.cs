@@ -421,7 +421,7 @@ namespace demo2
 
         private void MainFrom_FormClosed(object sender, FormClosedEventArgs e)
         {
-
+            ShareToQQForm?.Dispose();
         }
 
         private void btClose_Click(object sender, EventArgs e)

@@ -44,14 +44,18 @@ namespace demo2.Tests
                 var sent = File.ReadAllText(QQGroupChat.FilePath);
                 Assert.Contains("QQ群61234567\r\n第" + MainFormBase.planNo + "期\r\n", sent);
                 Assert.Contains("QQ群71234567\r\n第" + MainFormBase.planNo + "期\r\n", sent);
+                Form opened = null;
                 OpenShare(main, share =>
                 {
+                    opened = share;
                     Click(Get<Button>(share, "btPush"));
                     share.Close();
                 });
                 Assert.False(main.QQPushing);
                 NewDraw(main);
                 Assert.Equal(sent, File.ReadAllText(QQGroupChat.FilePath));
+                main.Close();
+                Assert.True(opened.IsDisposed);
             });
         }
 
